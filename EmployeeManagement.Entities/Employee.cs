@@ -56,7 +56,7 @@ namespace EmployeeManagement.Entities
         {
             var item = _employees.Where(e => e.Id == employee.Id).FirstOrDefault();
             // An unknown Id leaves the store unchanged; the Id itself is never copied over.
-            if(Object.Equals(null, item))
+            if (item == null)
                 return;
             item.Name = employee.Name;
             item.Age = employee.Age;
