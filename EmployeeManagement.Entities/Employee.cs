@@ -12,12 +12,12 @@ namespace EmployeeManagement.Entities
         public DateTime DateOfBirth { get; set; }
 
         private static List<Employee> _employees;
-        private static int _id;
+        private static int _nextId;
 
         static Employee()
         {
             // Seed takes 10000 to 10003, so the first Insert gets 10004.
-            _id = 10000;
+            _nextId = 10000;
             _employees = new List<Employee>();
             Seed();
         }
@@ -27,16 +27,16 @@ namespace EmployeeManagement.Entities
         /// </summary>
         public static void Seed()
         {
-            _employees.Add(new Employee { Id = _id++, Name = "Liza", Age = 24, DateOfBirth = new DateTime(1993, 5, 22) });
-            _employees.Add(new Employee { Id = _id++, Name = "Macy", Age = 35, DateOfBirth = new DateTime(1982, 3, 7) });
-            _employees.Add(new Employee { Id = _id++, Name = "Joe", Age = 28, DateOfBirth = new DateTime(1989, 4, 10) });
-            _employees.Add(new Employee { Id = _id++, Name = "Max", Age = 19, DateOfBirth = new DateTime(1998, 11, 15) });
+            _employees.Add(new Employee { Id = _nextId++, Name = "Liza", Age = 24, DateOfBirth = new DateTime(1993, 5, 22) });
+            _employees.Add(new Employee { Id = _nextId++, Name = "Macy", Age = 35, DateOfBirth = new DateTime(1982, 3, 7) });
+            _employees.Add(new Employee { Id = _nextId++, Name = "Joe", Age = 28, DateOfBirth = new DateTime(1989, 4, 10) });
+            _employees.Add(new Employee { Id = _nextId++, Name = "Max", Age = 19, DateOfBirth = new DateTime(1998, 11, 15) });
         }
 
         public static Employee Insert(Employee employee)
         {
             // Any Id the caller set is replaced by the next number in sequence.
-            employee.Id = _id++;
+            employee.Id = _nextId++;
             _employees.Add(employee);
             return employee;
         }
